@@ -56,6 +56,7 @@ public class AnimateStandard : MonoBehaviour
 				else {
 			mute=false;
 				}
+		language = Application.systemLanguage.ToString();
 
 		// "last_action" is stored in milliseconds of Time.time, not wall-clock time, so it
 		// restarts from zero with each app launch.

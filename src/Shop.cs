@@ -213,6 +213,7 @@ public class Shop : MonoBehaviour
 								Memory.setWearTop(strTop[i]);
 								wearTop = strTop[i];
 								Memory.setWearDress("none");
+								wearDress = "none";
 							}
 						} else{
 							// For an owned item, a press only equips it, and only if it is not
@@ -221,6 +222,7 @@ public class Shop : MonoBehaviour
 								Memory.setWearTop(strTop[i]);
 								wearTop = strTop[i];
 								Memory.setWearDress("none");
+								wearDress = "none";
 							}
 						}
 					}
@@ -257,12 +259,14 @@ public class Shop : MonoBehaviour
 								Memory.setWearTop(strTop[i]);
 								wearTop = strTop[i];
 								Memory.setWearDress("none");
+								wearDress = "none";
 							}
 						} else{
 							if(strTop[i] != wearTop){
 								Memory.setWearTop(strTop[i]);
 								wearTop = strTop[i];
 								Memory.setWearDress("none");
+								wearDress = "none";
 							}
 						}
 					}
@@ -312,12 +316,14 @@ public class Shop : MonoBehaviour
 								Memory.setWearShorts(strShorts[i]);
 								wearShorts = strShorts[i];
 								Memory.setWearDress("none");
+								wearDress = "none";
 							}
 						} else{
 							if(strShorts[i] != wearShorts){
 								Memory.setWearShorts(strShorts[i]);
 								wearShorts = strShorts[i];
 								Memory.setWearDress("none");
+								wearDress = "none";
 							}
 						}
 					}
@@ -350,12 +356,14 @@ public class Shop : MonoBehaviour
 								Memory.setWearShorts(strShorts[i]);
 								wearShorts = strShorts[i];
 								Memory.setWearDress("none");
+								wearDress = "none";
 							}
 						} else{
 							if(strShorts[i] != wearShorts){
 								Memory.setWearShorts(strShorts[i]);
 								wearShorts = strShorts[i];
 								Memory.setWearDress("none");
+								wearDress = "none";
 							}
 						}
 					}
@@ -405,6 +413,8 @@ public class Shop : MonoBehaviour
 								wearDress = strDress[i];
 								Memory.setWearTop("none");
 								Memory.setWearShorts("none");
+								wearTop = "none";
+								wearShorts = "none";
 							}
 						} else{
 							if(strDress[i] != wearDress){
@@ -412,6 +422,8 @@ public class Shop : MonoBehaviour
 								wearDress = strDress[i];
 								Memory.setWearTop("none");
 								Memory.setWearShorts("none");
+								wearTop = "none";
+								wearShorts = "none";
 							}
 						}
 					}
@@ -445,6 +457,8 @@ public class Shop : MonoBehaviour
 								wearDress = strDress[i];
 								Memory.setWearTop("none");
 								Memory.setWearShorts("none");
+								wearTop = "none";
+								wearShorts = "none";
 							}
 						} else{
 							if(strDress[i] != wearDress){
