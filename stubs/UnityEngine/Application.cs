@@ -7,7 +7,7 @@ using System.IO;
 
 namespace UnityEngine
 {
-	public enum SystemLanguage { English, French, German, Italian, Polish, Spanish }
+	public enum SystemLanguage { English, French, German, Polish }
 
 	public enum UserAuthorization { Microphone }
 
