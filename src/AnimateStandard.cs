@@ -372,6 +372,7 @@ public class AnimateStandard : MonoBehaviour
 				repeater.StopTalking();
 				girlAnimator.SetBool("anim4", true);
 				girlAnimator.SetBool("idle2hear", false);
+				girlAnimator.SetBool("talk2hear", false);
 				girlAnimator.SetBool("hear2talk", false);
 				girlAnimator.SetBool("talk2idle", false);
 				girlAnimator.SetBool("anim1", false);

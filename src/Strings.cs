@@ -165,7 +165,7 @@ public class Strings{
 		case "English":
 			return "Cancel";
 		case "German":
-			return "Beenden";
+			return "Abbrechen";
 		default:
 			return "Cancel";
 		}

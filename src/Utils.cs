@@ -26,12 +26,12 @@ public class Utils
 		return Matrix4x4.TRS( Vector3.zero, Quaternion.identity, new Vector3((float) Screen.width / resX, (float) Screen.height / resY, 1 ));
 	}
 	/// <summary>
-	/// Adds inAmount times 255 to each channel and caps the result at 250.
+	/// Adds inAmount times 255 to each channel on the 0..255 scale, caps the result at 250 and keeps alpha.
 	/// </summary>
 	public static Color Lighten(Color inColor, float inAmount)
 	{
-		return new Color(Mathf.Min(250, inColor.r + 255 * inAmount), 
-		                 Mathf.Min(250, inColor.g + 255 * inAmount), 
-		                 Mathf.Min(250, inColor.b + 255 * inAmount));
+		return new Color(Mathf.Min(250, inColor.r * 255 + 255 * inAmount) / 255, 
+		                 Mathf.Min(250, inColor.g * 255 + 255 * inAmount) / 255, 
+		                 Mathf.Min(250, inColor.b * 255 + 255 * inAmount) / 255, inColor.a);
 	}
 }

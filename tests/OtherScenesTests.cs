@@ -46,6 +46,13 @@ public class OtherScenesTests : SceneTest
 		Assert.Equal(40, PlayerPrefs.GetInt("coins"));
 		Assert.Equal("pinkTop", Memory.getWearTop());
 		Assert.Equal("none", Memory.getWearDress());
+
+		Press("exit");
+		Engine.Step();
+		Press("buttonDress");
+		Press("dress1");
+		Assert.Equal(40, PlayerPrefs.GetInt("coins"));
+		Assert.Equal("dress1", Memory.getWearDress());
 	}
 
 	[Fact]
@@ -87,8 +94,9 @@ public class OtherScenesTests : SceneTest
 		AssertColor(adult[1].color, 0.2f, 0.4f, 0.8f);
 
 		Material[] other = Model("CHILD", true);
-		Color lighter = Utils.Lighten(new Color(0.2f, 0.4f, 0.8f), 0.001f);
-		AssertColor(other[0].color, lighter.r, lighter.g, lighter.b);
+		AssertColor(other[0].color, 0.201f, 0.401f, 0.801f);
+		AssertColor(other[2].color, 250 / 255f, 250 / 255f, 250 / 255f);
+		Assert.Equal(0.1f, other[0].color.a);
 
 		Color random = Model("BABY", false)[0].color;
 		float[] channels = { random.r * 255, random.g * 255, random.b * 255 };
