@@ -7,9 +7,8 @@ public class ColorSetterDress : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		string u = Memory.getWearDress();
 		// An unknown saved value matches no case and leaves every child active.
-		switch (u) {
+		switch (Memory.getWearDress()) {
 		case "none":
 			transform.Find("suknia_1").active=false;
 			transform.Find("suknia_2").active=false;

@@ -7,8 +7,7 @@ public class ColorSetterShorts : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		string u = Memory.getWearShorts();
-		switch (u) {
+		switch (Memory.getWearShorts()) {
 		case "whiteShorts":
 			renderer.materials[0].color = new Color(0.8f,0.8f,0.8f,0.1f);
 			break;

@@ -7,8 +7,7 @@ public class ColorSetterTop : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		string u = Memory.getWearTop();
-		switch (u) {
+		switch (Memory.getWearTop()) {
 		case "whiteTop":
 			renderer.materials[0].color = new Color(0.8f,0.8f,0.8f,0.1f);
 			break;
