@@ -33,9 +33,6 @@ public class ChooseColor : MonoBehaviour
 			baseColor = PlayerPrefs.GetInt ("baseColor");
 			partsColor = PlayerPrefs.GetInt ("partsColor");
 
-			string hex=baseColor.ToString("X");
-
-
 			// Unpacks 0xRRGGBB, e.g. 0x3366CC gives R 51, G 102, B 204.
 			baseR = (baseColor & 0xFF0000) >> 16;
 			baseG = (baseColor & 0x00FF00) >> 8;
@@ -69,9 +66,7 @@ public class ChooseColor : MonoBehaviour
 			int b1=(int)Random.Range(120f,200f);
 			int b2=(int)Random.Range(120f,200f);
 			
-			// Float Range with 0 and 3 can return 3.0 only at the upper bound; the cast then gives
-			// 3, which matches no branch and leaves all channels 0.
-			int mix=(int)Random.Range(0,3);
+			int mix=Random.Range(0,3);
 			
 			Debug.Log ("mix:"+mix);
 			
