@@ -23,7 +23,7 @@ public class Utils
 	/// </summary>
 	public static Matrix4x4 resizeScreen ()
 	{
-		return Matrix4x4.TRS( Vector3.zero, Quaternion.identity, new Vector3((float) Screen.width / resX, (float) Screen.height / resY, 1 ));
+		return Matrix4x4.TRS( Vector3.zero, Quaternion.identity, new Vector3(Screen.width / resX, Screen.height / resY, 1 ));
 	}
 	/// <summary>
 	/// Adds inAmount times 255 to each channel on the 0..255 scale, caps the result at 250 and keeps alpha.
